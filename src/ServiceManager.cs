@@ -29,7 +29,8 @@ namespace EngineRoom.Services
             // Add throws on a duplicate ServiceName, so a second load under the same name fails
             // before OnServiceLoad runs.
             m_services.Add(service.ServiceName, service);
-            service.OnServiceLoad();
+            if (!service.OnServiceLoad())
+                m_services.Remove(service.ServiceName);
         }
 
         public void UnloadService(IService service)
