@@ -10,9 +10,9 @@ namespace EngineRoom.Services
 
         public IService GetService(string serviceName)
         {
-            IService t = null;
-            if (m_services.TryGetValue(serviceName, out t))
-                return t;
+            IService service = null;
+            if (m_services.TryGetValue(serviceName, out service))
+                return service;
 
             return null;
         }
